@@ -30,6 +30,8 @@ namespace _WMPAssist
         {
             WindowsMediaPlayer wmp = new WindowsMediaPlayer();
             wmp.settings.volume = volume;
+            wmpList.Add(wmp);
+            wmp.EndOfStream += wmp_EndOfStream;
             wmp.URL = URL;
             return wmp;
         }

@@ -19,6 +19,7 @@ namespace WMPLib
     {
         public Settings settings;
         public WMPPlayState playState;
+        public event Action<int> EndOfStream;
 
         public string URL
         {
@@ -29,6 +30,7 @@ namespace WMPLib
                 new Thread(() =>
                 {
                     Thread.Sleep(BitConverter.ToInt32(wav, 40) * 1000 / BitConverter.ToInt32(wav, 28));
+                    EndOfStream(0);
                     playState = WMPPlayState.wmppsStopped;
                 }).Start();
             }
