@@ -17,11 +17,11 @@ namespace _WMPAssist
 
         void wmp_EndOfStream(int Result)
         {
-            for (int a = wmpList.Count - 1; a > -1; a--)
+            for (int i = wmpList.Count - 1; i > -1; i--)
             {
-                if (wmpList[a].playState != WMPPlayState.wmppsStopped)
+                if (wmpList[i].playState != WMPPlayState.wmppsStopped)
                 {
-                    wmpList.RemoveAt(a);
+                    wmpList.RemoveAt(i);
                 }
             }
         }
